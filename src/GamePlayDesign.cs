@@ -1611,6 +1611,10 @@ public class GamePlayDesign : MonoBehaviour {
         {
             PlayerPrefs.SetInt("star" + (MainMenu.CurrentLevel - 1), BodyTrigger.Star);
         }
+        if (MainMenu.CurrentLevel <= 65 && PlayerPrefs.GetInt("levels") < MainMenu.CurrentLevel)
+        {
+            PlayerPrefs.SetInt("levels", MainMenu.CurrentLevel);
+        }
 
         Firewoks.SetActive(true);
         Invoke("Complete", 4);

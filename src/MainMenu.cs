@@ -473,7 +473,7 @@ public class MainMenu : MonoBehaviour {
         else if (ButtonName == "quit")
         {
             NewGamePanel.SetActive(false);
-            QuitPanel.SetActive(false);
+            QuitPanel.SetActive(true);
         }
         else if (ButtonName == "quitYes")
         {
@@ -576,8 +576,6 @@ public class MainMenu : MonoBehaviour {
 
             yield return new WaitForSeconds(0f);
         }
-        // Stops every coroutine started on this component, not just this one.
-        StopAllCoroutines();
     }
     void set_loading_text(Text tex, string st)
     {
