@@ -221,7 +221,7 @@ namespace UnityEngine
 
 		static void Load()
 		{
-			foreach (var g in objects.ToList())
+			foreach (var g in objects.Where(g => g.transform.parent is null).ToList())
 			{
 				Destroy(g);
 			}
