@@ -611,7 +611,7 @@ public class MainMenu : MonoBehaviour {
     }
     /// <summary>
     /// Both branches load the next scene in build order, show the loading panel and set lives from
-    /// bikeIndex as "select" does. Without isAdmobinMenu the interstitial shows only on the first
+    /// CurrentBike as restart does. Without isAdmobinMenu the interstitial shows only on the first
     /// level start of the app run, when MenuBool is still true; with it, an interstitial shows on
     /// every start unless ads were removed.
     /// </summary>
@@ -623,7 +623,7 @@ public class MainMenu : MonoBehaviour {
             CurrentLevel = levelNum;
             Application.LoadLevelAsync(Application.loadedLevel + 1);
             LoadingPanel.SetActive(true);
-            Currentlives = bikeIndex == 0 ? 2 : bikeIndex == 1 ? 4 : 8;
+            Currentlives = CurrentBike == 0 ? 2 : CurrentBike == 1 ? 4 : 8;
             Currentlives += ReusableLives;
             if (MenuBool)
             {
@@ -640,7 +640,7 @@ public class MainMenu : MonoBehaviour {
             CurrentLevel = levelNum;
             Application.LoadLevelAsync(Application.loadedLevel + 1);
             LoadingPanel.SetActive(true);
-            Currentlives = bikeIndex == 0 ? 2 : bikeIndex == 1 ? 4 : 8;
+            Currentlives = CurrentBike == 0 ? 2 : CurrentBike == 1 ? 4 : 8;
             Currentlives += ReusableLives;
             AdsManager.Instance.hideBanner();
             if (PlayerPrefs.GetInt("removeAds") != 1)

@@ -66,18 +66,21 @@ public class MenuTests : Run
 	}
 
 	[Fact]
-	public void LevelSelectionLoadsTheLevelWithLivesByBikeAndTheFirstInterstitial()
+	public void LevelSelectionLoadsTheLevelWithLivesByTheSelectedBikeAndTheFirstInterstitial()
 	{
 		PlayerPrefs.SetInt("lives", 3);
+		PlayerPrefs.SetInt("bike2", 1);
 		Menu();
-		Do("MainMenuButtons career", "LevelSelection 4");
+		Do("MainMenuButtons garage", "MainMenuButtons prevB", "MainMenuButtons select", "LevelSelection 1", "wait 0.1");
+		Assert.Equal(1, Printed("Ad: interstitial"));
+		// The menu loads again, and the garage shows bike 0; the level rides the selected bike 2.
+		Do("GameButtonDesign home", "wait 10", "MainMenuButtons career", "LevelSelection 4");
 		Assert.True(Active("LoadingPanel"));
 		Assert.Equal(4, MainMenu.CurrentLevel);
-		Assert.Equal(5, MainMenu.Currentlives);
+		Assert.Equal(11, MainMenu.Currentlives);
 		Do("wait 0.1");
 		Assert.Equal(2, Application.loadedLevel);
 		Assert.True(Active("Level4"));
-		Assert.Equal(1, Printed("Ad: interstitial"));
 	}
 
 	[Fact]
