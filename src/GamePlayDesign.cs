@@ -187,7 +187,7 @@ public class GamePlayDesign : MonoBehaviour {
     void Start()
     {
         
-        Snow.SetActive(false);
+        Snow.SetActive(MainMenu.CurrentLevel == 7 || MainMenu.CurrentLevel == 8);
 
         if (PlayerPrefs.GetInt("counter") == 0)
         {
@@ -227,7 +227,7 @@ public class GamePlayDesign : MonoBehaviour {
                 Lvl11Chks[i].SetActive(false);
                 LevelTest2Chks[i].SetActive(false);
                 LevelTest3Chks[i].SetActive(false);
-                LevelTest1Chks[i].SetActive(false);
+                LevelTest1Chks[i].SetActive(true);
 
             }
         }
@@ -1087,7 +1087,7 @@ public class GamePlayDesign : MonoBehaviour {
                 LevelTest2Chks[i].SetActive(false);
                 LevelTest3Chks[i].SetActive(false);
 
-                Lvl25chks[i].SetActive(false);
+                Lvl25chks[i].SetActive(true);
 
             }
         }
@@ -1242,7 +1242,7 @@ public class GamePlayDesign : MonoBehaviour {
                 LevelTest2Chks[i].SetActive(false);
                 LevelTest3Chks[i].SetActive(false);
 
-                Lvl29_30chks[i].SetActive(false);
+                Lvl29_30chks[i].SetActive(true);
             }
         }
         AdsManager.Instance.hideBanner();
@@ -1325,7 +1325,7 @@ public class GamePlayDesign : MonoBehaviour {
             {
                 LevelPause();
             }
-            else
+            else if (LevelPausePanel.activeSelf)
             {
                 LevelResume();
             }

@@ -70,7 +70,7 @@ public class LoadLevel_splashScript : MonoBehaviour {
 				{
 					slider.value=load_val;
 				}
-				yield return new WaitForSeconds (0.03f);
+				yield return new WaitForSecondsRealtime (0.03f);
 			}
 			// Only levels 1 to 10 change MainMenu.CurrentLevel; 0 or any other value leaves it as
 			// it was.

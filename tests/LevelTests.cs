@@ -37,8 +37,8 @@ public class LevelTests : Run
 		{
 			Assert.Equal(i == floor, Active("floors" + i));
 		}
-		Assert.Equal(level == 2 || level == 8 || level == 20 || level == 30, Active(checkpoint));
-		Assert.False(Active("Snow"));
+		Assert.Equal(level != 12, Active(checkpoint));
+		Assert.Equal(level == 8, Active("Snow"));
 	}
 
 	[Fact]

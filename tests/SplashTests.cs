@@ -24,7 +24,7 @@ public class SplashTests : Run
 		Level(3);
 		var panel = Find("LoadingPanel");
 		var slider = Get<Slider>("slider");
-		Time.timeScale = 0.5f;
+		Time.timeScale = 0;
 		Do("pass_loading_level 7", "wait 3");
 		Assert.True(panel.activeSelf);
 		Assert.InRange(slider.value, 0.3f, 0.99f);

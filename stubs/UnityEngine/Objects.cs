@@ -111,6 +111,12 @@ namespace UnityEngine
 		public WaitForSeconds(float seconds) => this.seconds = seconds;
 	}
 
+	/// <summary>A wait that counts unscaled time, so it ends while timeScale is 0.</summary>
+	public class WaitForSecondsRealtime : WaitForSeconds
+	{
+		public WaitForSecondsRealtime(float seconds) : base(seconds) { }
+	}
+
 	public class AsyncOperation
 	{
 		public float progress;
@@ -180,7 +186,7 @@ namespace UnityEngine
 			}
 			foreach (var routine in routines.ToList())
 			{
-				if (routines.Contains(routine) && routine.frame != frame && (routine.wait -= Time.deltaTime) <= 1e-4f)
+				if (routines.Contains(routine) && routine.frame != frame && (routine.wait -= routine.body.Current is WaitForSecondsRealtime ? step : Time.deltaTime) <= 1e-4f)
 				{
 					Step(routine);
 				}
