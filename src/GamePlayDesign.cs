@@ -1299,7 +1299,7 @@ public class GamePlayDesign : MonoBehaviour {
 
     bool LevelFailedAdCheck()
     {
-        PlayerPrefs.SetInt("counter", (PlayerPrefs.GetInt("counter") + 1));
+        PlayerPrefs.SetInt("counter", PlayerPrefs.GetInt("counter") + 1);
         if (PlayerPrefs.GetInt("counter") == 2)
         {
             PlayerPrefs.SetInt("counter", 0);
@@ -1321,7 +1321,7 @@ public class GamePlayDesign : MonoBehaviour {
 
         if (Input.GetKeyDown(KeyCode.Escape))
         {
-            if ((!LevelPausePanel.activeSelf) && (!LevelFailPanel.activeSelf) && (!LevelCompletePanel.activeSelf))
+            if (!LevelPausePanel.activeSelf && !LevelFailPanel.activeSelf && !LevelCompletePanel.activeSelf)
             {
                 LevelPause();
             }
@@ -1566,7 +1566,7 @@ public class GamePlayDesign : MonoBehaviour {
     {
         MainMenu.Currentlives = 10;
         PlayerPrefs.SetInt("lives",MainMenu.Currentlives);
-        lives[0].text = (MainMenu.Currentlives).ToString();
+        lives[0].text = MainMenu.Currentlives.ToString();
         lives[1].text = "X " + MainMenu.Currentlives;
         Application.LoadLevel(Application.loadedLevel);
 

@@ -150,6 +150,6 @@ public class LoadLevel_splashScript : MonoBehaviour {
 		// Runs after the scene load has finished and timeScale is reset to 1; DestroyImmediate
 		// removes this object.
 		Time.timeScale=1;
-		DestroyImmediate (this.gameObject);
+		DestroyImmediate (gameObject);
 	}
 }

@@ -91,8 +91,8 @@ public class MainMenu : MonoBehaviour {
         StoreUpgradePanel.transform.GetChild(0).GetChild(0).gameObject.SetActive(true);
         // Saved "control" equal to "true" makes Handle interactable, shows ControlImage[1] and
         // sets isAcceleormeter true; any other value, or no saved value, gives the opposite.
-        Handle.interactable = PlayerPrefs.GetString("control") == "true" ? true : false;
-        Gravity.interactable = PlayerPrefs.GetString("control") == "true" ? false : true;
+        Handle.interactable = PlayerPrefs.GetString("control") == "true";
+        Gravity.interactable = PlayerPrefs.GetString("control") != "true";
         isControl = Handle.interactable;
         if (!Handle.interactable)
         {

@@ -17,7 +17,7 @@ public class PlaySound : MonoBehaviour {
     void Awake () 
 	{
         // Static, so whichever PlaySound woke most recently owns the shared music source.
-        audioEffect = transform.gameObject.GetComponent<AudioSource>();
+        audioEffect = GetComponent<AudioSource>();
         BgMusicCheck();
         instance = this;
 	}
