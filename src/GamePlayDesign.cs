@@ -14,7 +14,7 @@ public class GamePlayDesign : MonoBehaviour {
     public GameObject Firewoks;
     private Texture _texture;
     private float StartTimer;
-    private float GameStartTimer;
+    private float GameTimer;
     public static float CheckPoints;
     public static Vector3 checkPointsPosition;
     public Text loading_text;
@@ -1354,9 +1354,9 @@ public class GamePlayDesign : MonoBehaviour {
         else if (!BodyTrigger.finish)
         {
 
-            GameStartTimer += Time.deltaTime;
-            minutes = Mathf.FloorToInt(GameStartTimer / 60f);
-            seconds = Mathf.FloorToInt(GameStartTimer - minutes * 60);
+            GameTimer += Time.deltaTime;
+            minutes = Mathf.FloorToInt(GameTimer / 60f);
+            seconds = Mathf.FloorToInt(GameTimer - minutes * 60);
             GameTimerText.text = string.Format("{0:00}:{1:00}", minutes, seconds);
             timeS = (minutes * 60) + seconds;
         }

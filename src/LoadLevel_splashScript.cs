@@ -22,7 +22,7 @@ public class LoadLevel_splashScript : MonoBehaviour {
 	/// <summary>
 	/// Amount added to the bar per 0.03 s tick: 0.01 gives about 100 ticks, roughly 3 seconds.
 	/// </summary>
-	private float load_started_value = 0.01f;
+	private float load_step_value = 0.01f;
 	void OnEnable()
 	{
 		// load_val is reset only here, so calling pass_loading_level twice without re-enabling the
@@ -58,14 +58,14 @@ public class LoadLevel_splashScript : MonoBehaviour {
 	}
 		 public void pass_loading_level(int level_number)
 		{
-			load_started_value=0.01f;
+			load_step_value=0.01f;
 			StartCoroutine (load_level_number (level_number));
 		}
 		IEnumerator load_level_number(int level_num)
 		{
 			while(load_val<1)
 			{
-				load_val+=load_started_value;
+				load_val+=load_step_value;
 				if(slider)
 				{
 					slider.value=load_val;
